@@ -64,13 +64,6 @@ namespace MonitorManager{
 		}
 	}
 
-    public enum FormImportConflictResult {
-		Replace = 0,
-		Combine,
-		Skip,
-		Abort
-	}
-
     internal enum PanelType {
 		ManufacturersCategory = 0,
 		Manufacturer,

@@ -9,9 +9,6 @@ namespace MonitorManager
 	using System.Runtime.InteropServices;
 	using System.Windows.Forms;
 
-	using ActionList.Actions;
-	using ActionList.Forms;
-	using FormAppearanceSaver;
 	using Matrox.Controls;
 	using Matrox.PowerDesk.Escapes;
 	using Matrox.PowerDesk.MonitorsDB;
@@ -1632,7 +1629,7 @@ namespace MonitorManager
 							return;
 						case FormImportConflictResult.Skip :
 							continue;
-						case FormImportConflictResult.Overright :
+						case FormImportConflictResult.Replace :
 							//must be done befor and archive copy
 							mMonitorDB.DeleteManufacturer(manuName);
 							break;

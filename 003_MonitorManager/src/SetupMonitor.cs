@@ -4,6 +4,7 @@ using System.Text;
 using System.Drawing;
 using System.Data;
 using System.Text.RegularExpressions;
+using System.Runtime.InteropServices;
 using System.Collections;
 using System.Windows.Forms;
 using Matrox.Controls;

@@ -6,7 +6,6 @@ using System.Xml;
 using System.Collections;
 using System.Globalization;
 
-using Matrox.PowerDesk.FormAppearanceSaver;
 using Matrox.PowerDesk.MonitorsDB;
 
 namespace MonitorManager
