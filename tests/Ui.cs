@@ -12,7 +12,7 @@ namespace Tests
 	{
 		/// <summary>
 		/// Once a visible form whose type is named typeName opens (e.g. a modal dialog shown after
-		/// this call), runs answer on it from the UI thread's message loop.
+		/// this call) and is not yet answered, runs answer on it from the UI thread's message loop.
 		/// </summary>
 		public static void WhenShown(string typeName, Action<Form> answer)
 		{
@@ -22,7 +22,7 @@ namespace Tests
 			{
 				foreach (Form form in Application.OpenForms)
 				{
-					if (form.GetType().Name == typeName && form.Visible)
+					if (form.GetType().Name == typeName && form.Visible && form.DialogResult == DialogResult.None)
 					{
 						timer.Stop();
 						timer.Dispose();

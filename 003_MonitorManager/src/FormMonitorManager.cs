@@ -1409,7 +1409,7 @@ namespace MonitorManager
         
 		void ActionPaste_Update(object sender, System.EventArgs e)
 		{
-			IDataObject iData = Clipboard.GetDataObject() ;			
+			IDataObject iData = Clipboard.GetDataObject() ?? new DataObject();			
 
 			switch ((PanelType) TreeViewMonitors.SelectedNode.Tag)
 			{
@@ -1794,7 +1794,8 @@ namespace MonitorManager
 				string message = StaticManagers.StringManager.GetString("BoardRequired.Message");
 				string caption = StaticManagers.StringManager.GetString("BoardRequired.Caption");
 				MessageBoxEx.Show(this, message, caption, MessageBoxExButtons.OK, MessageBoxIcon.Error );
-				Close();
+				// Closed once Load has returned: Mono fails when a form with a menu closes inside its Load.
+				BeginInvoke(new MethodInvoker(Close));
 			}
 
 		}
