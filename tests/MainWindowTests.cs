@@ -196,6 +196,24 @@ namespace Tests
 		}
 
 		[Fact]
+		public void StartWithoutArgumentOpensTheInitialDatabaseOfTheConfiguration()
+		{
+			string configuration = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), Files.ConfigurationFile);
+			string shipped = File.ReadAllText(configuration);
+			string database = SampleDatabase("initial.mmd", "Acme/View 17");
+			File.WriteAllText(configuration, shipped.Replace("<Settings>", "<Settings>\n\t\t<InitialDatabase>" + database + "</InitialDatabase>"));
+			try
+			{
+				Start(string.Empty);
+			}
+			finally
+			{
+				File.WriteAllText(configuration, shipped);
+			}
+			Assert.NotNull(Node("Acme", "View 17", "1024 x 768"));
+		}
+
+		[Fact]
 		public void DisclaimerShowsOnStartupUntilCleared()
 		{
 			Setting("ShowDisclaimer", true);
