@@ -49,6 +49,11 @@ namespace Tests
 			new RegistrySettingsEditor(Microsoft.Win32.Registry.CurrentUser, MonitorManager.Registry.SubKey.Settings).SetSetting(name, value);
 		}
 
+		private static object Setting(string name)
+		{
+			return new RegistrySettingsEditor(Microsoft.Win32.Registry.CurrentUser, MonitorManager.Registry.SubKey.Settings).GetSetting(name);
+		}
+
 		private static object Confirmation(string name)
 		{
 			return new RegistrySettingsEditor(Microsoft.Win32.Registry.CurrentUser, MonitorManager.Registry.SubKey.Confirmations).GetSetting(name);
@@ -125,14 +130,19 @@ namespace Tests
 		/// <summary>Clicks a menu item once the actions are refreshed, as an idle moment does.</summary>
 		private void Menu(string name)
 		{
-			Ui.Field<ActionList.Actions.ActionList>(mForm, "ActionListActions").ForceUpdate();
+			RefreshActions();
 			Ui.Field<MenuItem>(mForm, name).PerformClick();
 			Application.DoEvents();
 		}
 
-		private bool Available(string name)
+		private void RefreshActions()
 		{
 			Ui.Field<ActionList.Actions.ActionList>(mForm, "ActionListActions").ForceUpdate();
+		}
+
+		private bool Available(string name)
+		{
+			RefreshActions();
 			MenuItem item = Ui.Field<MenuItem>(mForm, name);
 			return item.Enabled && item.Visible;
 		}
@@ -226,7 +236,7 @@ namespace Tests
 			});
 			Start(string.Empty);
 			Assert.True(shown);
-			Assert.Equal(false, new RegistrySettingsEditor(Microsoft.Win32.Registry.CurrentUser, MonitorManager.Registry.SubKey.Settings).GetSetting("ShowDisclaimer"));
+			Assert.Equal(false, Setting("ShowDisclaimer"));
 		}
 
 		[Fact]
@@ -622,7 +632,7 @@ namespace Tests
 			Assert.Contains("Monitor.Out0.MTXMON.Custom.1280.1024.32 = 00,00,00,00,", ini);
 			Assert.Contains("Monitor.Out0.MTXMON.Custom.1024.768.16 = 06,00,00,00,3c,00,30,00,e8,fd,00,00,", ini);
 			Assert.Contains("Mga.SingleResolutions=80,02,e0,01,00,04,00,03,00,05,00,04\r\n", ini);
-			Assert.Equal(setup, new RegistrySettingsEditor(Microsoft.Win32.Registry.CurrentUser, MonitorManager.Registry.SubKey.Settings).GetSetting("LastSetupPath"));
+			Assert.Equal(setup, Setting("LastSetupPath"));
 		}
 
 		#endregion
@@ -678,7 +688,7 @@ namespace Tests
 				Ui.Click(Ui.Field<ImageLink>(form, "ImageLinkOk"));
 			});
 			Menu("MenuItemDisclaimer");
-			Assert.Equal(true, new RegistrySettingsEditor(Microsoft.Win32.Registry.CurrentUser, MonitorManager.Registry.SubKey.Settings).GetSetting("ShowDisclaimer"));
+			Assert.Equal(true, Setting("ShowDisclaimer"));
 
 			string about = null;
 			Ui.WhenShown("FormAbout", form =>

@@ -87,10 +87,9 @@ namespace Matrox.Controls
          if( ( options & ( MessageBoxOptions.DefaultDesktopOnly | MessageBoxOptions.ServiceNotification ) ) != 0 )
             TopMost = true;
 
-         // mResultName holds the Strings resource name of each result, indexed by DialogResultEx.
          // mButtonUsage holds, for each plain button set, the results of its buttons from left to
-         // right, already boxed for the buttons' Tag.
-         mResultName = new String[] { "Abort", "Cancel", "Ignore", "No", "None", "OK", "Retry", "Yes", "YesAll", "NoAll" };
+         // right, already boxed for the buttons' Tag. Each result's name is its Strings resource
+         // name.
          mButtonUsage = new object[][]
          {
             new object[] { DialogResultEx.OK },
@@ -109,7 +108,7 @@ namespace Matrox.Controls
          for( int i = 0; i < mNumberOfButtons; ++i )
          {
             mButtonArray[i].Tag = usage[i];
-            mButtonArray[i].Text = StringManager.GetString( mResultName[(int)(DialogResultEx)usage[i]] );
+            mButtonArray[i].Text = StringManager.GetString( usage[i].ToString() );
          }
          ButtonDetail.Text = StringManager.GetString( "Details" );
 
