@@ -422,13 +422,7 @@ namespace Tests
 		{
 			Start(SampleDatabase("modes.mmd", "Acme/View 17"));
 			Select(Node("Acme", "View 17"));
-			Ui.WhenShown("FormAddMode", form =>
-			{
-				Ui.Field<NumericUpDown>(form, "NumericUpDownWidth").Value = 1280;
-				Ui.Field<NumericUpDown>(form, "NumericUpDownHeight").Value = 1024;
-				Ui.Click(Ui.Field<ImageLink>(form, "ImageLinkOk"));
-			});
-			Menu("MenuItemAddMode");
+			AddMode(1280, 1024);
 			Assert.NotNull(Node("Acme", "View 17", "1280 x 1024"));
 
 			Select(Node("Acme", "View 17"));
@@ -455,6 +449,72 @@ namespace Tests
 			Answer("Yes");
 			Menu("MenuItemRemoveAllMode");
 			Assert.Empty(Node("Acme", "View 17").Nodes);
+		}
+
+		[Theory]
+		[InlineData("MenuItemRemoveManufacturer", "mPanelManufacturersCategory", new[] { "Zulu" })]
+		[InlineData("MenuItemRemoveModel", "mPanelManufacturer", new[] { "Zulu", "Z1" })]
+		[InlineData("MenuItemRemoveMode", "mPanelModel", new[] { "Zulu", "Z1", "1024 x 768" })]
+		public void RemovingTheTreesLastNodeSelectsItsParent(string menuItem, string panel, string[] path)
+		{
+			Start(SampleDatabase("last.mmd", "Acme/A1", "Zulu/Z1"));
+			Select(Node(path));
+			TreeNode parent = Node(path).Parent;
+			Answer("Yes");
+			Menu(menuItem);
+			Assert.Same(parent, Tree.SelectedNode);
+			RefreshActions();
+			Assert.Same(Ui.Field<object>(mForm, panel), Ui.Field<object>(mForm, "mCurrentPanel"));
+		}
+
+		[Fact]
+		public void ARenamedManufacturerStaysSelectedWhereItSorts()
+		{
+			Start(SampleDatabase("rename.mmd", "Acme/A1", "Zulu/Z1"));
+			Menu("MenuItemAddManufacturer");
+			Ui.Call(Tree, "OnAfterLabelEdit", new NodeLabelEditEventArgs(Node("Manufacturer (1)"), "Beta"));
+			Assert.Same(Node("Beta"), Tree.SelectedNode);
+			Assert.Equal(1, Node("Beta").Index);
+			RefreshActions();
+			Assert.Same(Ui.Field<object>(mForm, "mPanelManufacturer"), Ui.Field<object>(mForm, "mCurrentPanel"));
+		}
+
+		[Fact]
+		public void AnAddedModeStaysSelectedWhereItSorts()
+		{
+			Start(SampleDatabase("first.mmd", "Acme/A1", "Zulu/Z1"));
+			Select(Node("Zulu", "Z1"));
+			AddMode(800, 600);
+			Assert.Same(Node("Zulu", "Z1", "800 x 600"), Tree.SelectedNode);
+			Assert.Equal(800, Ui.Field<NumericUpDown>(Ui.Field<object>(mForm, "mPanelMode"), "NumericUpDownWidth").Value);
+		}
+
+		[Fact]
+		public void RemovingAModeShowsTheModeThatIsSelectedNext()
+		{
+			string file = SampleDatabase("next.mmd", "Acme/View 17");
+			Manufacturers db = Read(file);
+			foreach (Size size in new[] { new Size(640, 480), new Size(800, 600) })
+				db.GetModels("Acme").GetModelInfo("View 17").ModesArray.CreateNewMode().Size = size;
+			db.Save(new FileSettingsEditor(file));
+			Start(file);
+			Select(Node("Acme", "View 17", "640 x 480"));
+			Answer("Yes");
+			Menu("MenuItemRemoveMode");
+			Assert.Equal("800 x 600", Tree.SelectedNode.Text);
+			Assert.Equal(800, Ui.Field<NumericUpDown>(Ui.Field<object>(mForm, "mPanelMode"), "NumericUpDownWidth").Value);
+		}
+
+		/// <summary>Actions > Add mode on the selected model, answering the dialog with this size.</summary>
+		private void AddMode(int width, int height)
+		{
+			Ui.WhenShown("FormAddMode", form =>
+			{
+				Ui.Field<NumericUpDown>(form, "NumericUpDownWidth").Value = width;
+				Ui.Field<NumericUpDown>(form, "NumericUpDownHeight").Value = height;
+				Ui.Click(Ui.Field<ImageLink>(form, "ImageLinkOk"));
+			});
+			Menu("MenuItemAddMode");
 		}
 
 		private string SaveTo(string name)

@@ -765,6 +765,8 @@ namespace MonitorManager
 					// after the node is gone.
 					string name = TreeViewMonitors.SelectedNode.Text;
 					TreeViewMonitors.SelectedNode.Remove();
+					// Mono selects no node when none follows the removed one; the parent is taken then.
+					if (TreeViewMonitors.SelectedNode == null) TreeViewMonitors.SelectedNode = TreeViewMonitors.Nodes[0];
 
 					mMonitorDB.DeleteManufacturer(name);
 
@@ -876,8 +878,10 @@ namespace MonitorManager
 					// The name and parent are read before Remove, because the node loses its
 					// Parent once it is removed from the tree.
 					string name = TreeViewMonitors.SelectedNode.Text;
-					IModels models = mMonitorDB.GetModels(TreeViewMonitors.SelectedNode.Parent.Text);
+					TreeNode manufacturerNode = TreeViewMonitors.SelectedNode.Parent;
+					IModels models = mMonitorDB.GetModels(manufacturerNode.Text);
 					TreeViewMonitors.SelectedNode.Remove();
+					if (TreeViewMonitors.SelectedNode == null) TreeViewMonitors.SelectedNode = manufacturerNode;
 					models.DeleteModel(name);
 					mDirtyDatabase = true;
 				}
@@ -1011,11 +1015,13 @@ namespace MonitorManager
 
 				// Index must be read before Remove, because a removed node no longer has a
 				// meaningful index. Deleting by that index assumes the tree position of a mode
-				// matches its position in ModesArray.
+				// matches its position in ModesArray. The mode is deleted first, because removing
+				// the node selects the next one, whose mode the panel then loads by its index.
 				int modeIndex = TreeViewMonitors.SelectedNode.Index;
 
-				TreeViewMonitors.SelectedNode.Remove();
 				modelInfo.ModesArray.Delete(modeIndex);
+				TreeViewMonitors.SelectedNode.Remove();
+				if (TreeViewMonitors.SelectedNode == null) TreeViewMonitors.SelectedNode = modelNode;
 				mDirtyDatabase = true;
 			}
 		}
@@ -1461,9 +1467,10 @@ namespace MonitorManager
 			}
 
 			modelNode.Nodes.Add(newNode);
-			TreeViewMonitors.SelectedNode = newNode;
 			modelNode.Expand();
 			TreeNodesSorter.Sort(modelNode.Nodes, new ModeNodeComparer());
+			// Selected once sorted, so the panel loads the mode at the node's final index.
+			TreeViewMonitors.SelectedNode = newNode;
 
 			// Returns the model node, not the new mode node.
 			return modelNode;

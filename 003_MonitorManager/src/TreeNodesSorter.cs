@@ -22,6 +22,9 @@ namespace MonitorManager
 			Sort(nodes, new TitleComparer());		
 		}
 		public static void Sort( System.Windows.Forms.TreeNodeCollection nodes, IComparer comparer ) {
+			// Moving the selected node drops it from the selection, so it is selected again after.
+			TreeView view = nodes.Count > 0 ? nodes[0].TreeView : null;
+			TreeNode selected = view == null ? null : view.SelectedNode;
 			bool anyPermutation = false;
 			do {
 				anyPermutation = false;
@@ -37,6 +40,8 @@ namespace MonitorManager
 					}
 				}
 			} while (anyPermutation);
+			if (selected != null)
+				view.SelectedNode = selected;
 		}
 	}
 }
