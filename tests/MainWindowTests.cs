@@ -252,6 +252,17 @@ namespace Tests
 			Assert.True(mForm.IsDisposed || !mForm.Visible);
 		}
 
+		[Fact]
+		public void TheMainWindowComesBackWhereItWasClosed()
+		{
+			Start(string.Empty);
+			mForm.DesktopBounds = new Rectangle(41, 80, 900, 700);
+			Application.DoEvents();
+			mForm.Close();
+			Start(string.Empty);
+			Assert.Equal(new Rectangle(41, 80, 900, 700), mForm.DesktopBounds);
+		}
+
 		#endregion
 
 		#region File
@@ -703,8 +714,10 @@ namespace Tests
 		public void ToolbarAndConfirmationSwitchesAreSavedForTheNextStart()
 		{
 			Start(string.Empty);
+			Assert.True(Ui.Field<MenuItem>(mForm, "MenuItemConfimModifySetup").Checked);
 			Menu("MenuItemViewToolbar");
 			Menu("MenuItemConfirmRemoveManufacturer");
+			Menu("MenuItemConfimModifySetup");
 			Assert.False(Ui.Field<Panel>(mForm, "PanelToolbar").Visible);
 			mForm.Dispose();
 
@@ -712,6 +725,7 @@ namespace Tests
 			Assert.False(Ui.Field<Panel>(mForm, "PanelToolbar").Visible);
 			Assert.False(Ui.Field<MenuItem>(mForm, "MenuItemConfirmRemoveManufacturer").Checked);
 			Assert.True(Ui.Field<MenuItem>(mForm, "MenuItemConfirmRemoveModel").Checked);
+			Assert.False(Ui.Field<MenuItem>(mForm, "MenuItemConfimModifySetup").Checked);
 			Menu("MenuItemAddManufacturer");
 			Select(Node("Manufacturer (1)"));
 			Menu("MenuItemRemoveManufacturer");

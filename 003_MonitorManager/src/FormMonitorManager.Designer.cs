@@ -962,7 +962,6 @@ namespace MonitorManager
 			this.Menu = this.MainMenu;
 			this.MinimumSize = new System.Drawing.Size(640, 480);
 			this.Name = "FormMonitorManager";
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Monitor Manager";
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.FormMonitorManager_Closing);
 			this.Load += new System.EventHandler(this.FormMonitorManager_Load);

@@ -303,6 +303,7 @@ namespace MonitorManager
 
 			MenuItemConfirmApplyModel.Checked = (bool)mConfirmationSettingEditor.GetSetting("ApplyModel", true);
 			MenuItemConfirmResetMonitor.Checked = (bool)mConfirmationSettingEditor.GetSetting("ResetProfile", true);
+			MenuItemConfimModifySetup.Checked = (bool)mConfirmationSettingEditor.GetSetting("ModifySetup", true);
 
 			AddAllSubPanelToForm();
 
@@ -1915,7 +1916,6 @@ namespace MonitorManager
 		private void MenuItemConfimModifySetup_Click(object sender, System.EventArgs e)
 		{
 			MenuItemConfimModifySetup.Checked = !MenuItemConfimModifySetup.Checked;
-			// This setting is only written here and is not read at startup.
 			mConfirmationSettingEditor.SetSetting("ModifySetup", MenuItemConfimModifySetup.Checked);		
 		}
 
