@@ -40,6 +40,7 @@ namespace Tests
 				typeof(FormMonitorManager).GetField("mDirtyDatabase", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(mForm, false);
 				mForm.Dispose();
 			}
+			Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\AdapterStandIn", false);
 		}
 
 		#region Helpers
@@ -309,15 +310,17 @@ namespace Tests
 		}
 
 		[Fact]
-		public void OpeningAForeignFileGivesTheInvalidFileMessage()
+		public void OpeningAForeignFileGivesTheInvalidFileMessageAndSaveWritesOverIt()
 		{
 			string file = Path.Combine(mFolder, "foreign.mmd");
 			File.WriteAllText(file, "not a monitor database");
-			Start(string.Empty);
+			Start(SampleDatabase("own.mmd", "Acme/View 17"));
 			AnswerFile(file);
 			Answer("OK");
 			Menu("MenuItemOpen");
 			Assert.Equal(String("InvalidFile.Message"), mMessages[0]);
+			Menu("MenuItemSave");
+			Assert.True(Read(file).Contains("Acme"));
 		}
 
 		#endregion

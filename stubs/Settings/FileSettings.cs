@@ -1,8 +1,10 @@
 // Stand-in for Matrox.PowerDesk.Settings' file settings: a settings file holds named values,
 // written with the framework's BinaryFormatter (Hashtable, ArrayList, Size, Point, decimal, int,
 // bool and byte[] all serialize).
+using System;
 using System.Collections;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace Matrox.PowerDesk.Settings
@@ -32,10 +34,21 @@ namespace Matrox.PowerDesk.Settings
 			mFileName = fileName;
 		}
 
-		/// <summary>Writes through to the file at once, keeping the file's other values.</summary>
+		/// <summary>
+		/// Writes through to the file at once, keeping the file's other values; a file that is not
+		/// a settings file is written over, as a missing one is.
+		/// </summary>
 		public void SetSetting(string name, object value)
 		{
-			Hashtable values = File.Exists(mFileName) ? FileSettingsStore.Load(mFileName) : new Hashtable();
+			Hashtable values = new Hashtable();
+			try
+			{
+				if (File.Exists(mFileName))
+					values = FileSettingsStore.Load(mFileName);
+			}
+			catch (Exception e) when (e is SerializationException || e is InvalidDataException)
+			{
+			}
 			values[name] = value;
 			using (FileStream stream = new FileStream(mFileName, FileMode.Create, FileAccess.Write))
 			{
