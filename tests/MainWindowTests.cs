@@ -334,6 +334,10 @@ namespace Tests
 		public void ImportAsksOnAConflictAndAddsTheRest(string choice, string[] acmeModels)
 		{
 			string other = SampleDatabase("import.mmd", "Acme/Imported", "Zeta/Z1");
+			Manufacturers source = Read(other);
+			source.GetModels("Acme").GetModelInfo("Imported").MonitorType = MonitorType.Digital;
+			source.GetModels("Zeta").GetModelInfo("Z1").MonitorType = MonitorType.Digital;
+			source.Save(new FileSettingsEditor(other));
 			Start(SampleDatabase("own.mmd", "Acme/Own"));
 			string asked = null;
 			AnswerFile(other);
@@ -347,6 +351,10 @@ namespace Tests
 			Assert.NotNull(Node("Zeta", "Z1"));
 			string[] models = Array.ConvertAll(new ArrayList(Node("Acme").Nodes).ToArray(), node => ((TreeNode)node).Text);
 			Assert.Equal(acmeModels, models);
+			IManufacturers merged = Ui.Field<IManufacturers>(mForm, "mMonitorDB");
+			Assert.Equal(MonitorType.Digital, merged.GetModels("Zeta").GetModelInfo("Z1").MonitorType);
+			foreach (string model in models)
+				Assert.Equal(model == "Own" ? MonitorType.Automatic : MonitorType.Digital, merged.GetModels("Acme").GetModelInfo(model).MonitorType);
 		}
 
 		[Fact]

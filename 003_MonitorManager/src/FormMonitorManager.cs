@@ -1643,15 +1643,20 @@ namespace MonitorManager
 							break;
 					}
 				}
-				// Models are added by name and their modes are copied one by one into new modes
-				// created in the destination.
+				// A model new to the destination is copied whole, settings and modes; a model
+				// already there (Combine) keeps its settings and gains the imported modes.
 				mMonitorDB.AddManufacturer(manuName);
 				IModels sourceModels = newMonitorDB.GetModels(manuName);
 				IModels destModels = mMonitorDB.GetModels(manuName);
 				foreach (string modelname in sourceModels.GetModelsName())
 				{
-					destModels.AddModel(modelname);
+					bool added = destModels.AddModel(modelname);
 					IModelInfo sourceInfo =  sourceModels.GetModelInfo(modelname);
+					if (added)
+					{
+						destModels.GetModelInfo(modelname).Copy(sourceInfo);
+						continue;
+					}
 					foreach (IMode mode in sourceInfo.ModesArray.Modes)
 					{
 						IMode destmode = destModels.GetModelInfo(modelname).ModesArray.CreateNewMode();
