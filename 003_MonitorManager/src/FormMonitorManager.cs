@@ -765,9 +765,7 @@ namespace MonitorManager
 					// The text is captured first, since the database entry is removed by name
 					// after the node is gone.
 					string name = TreeViewMonitors.SelectedNode.Text;
-					TreeViewMonitors.SelectedNode.Remove();
-					// Mono selects no node when none follows the removed one; the parent is taken then.
-					if (TreeViewMonitors.SelectedNode == null) TreeViewMonitors.SelectedNode = TreeViewMonitors.Nodes[0];
+					RemoveSelectedNode();
 
 					mMonitorDB.DeleteManufacturer(name);
 
@@ -879,10 +877,8 @@ namespace MonitorManager
 					// The name and parent are read before Remove, because the node loses its
 					// Parent once it is removed from the tree.
 					string name = TreeViewMonitors.SelectedNode.Text;
-					TreeNode manufacturerNode = TreeViewMonitors.SelectedNode.Parent;
-					IModels models = mMonitorDB.GetModels(manufacturerNode.Text);
-					TreeViewMonitors.SelectedNode.Remove();
-					if (TreeViewMonitors.SelectedNode == null) TreeViewMonitors.SelectedNode = manufacturerNode;
+					IModels models = mMonitorDB.GetModels(TreeViewMonitors.SelectedNode.Parent.Text);
+					RemoveSelectedNode();
 					models.DeleteModel(name);
 					mDirtyDatabase = true;
 				}
@@ -1021,8 +1017,7 @@ namespace MonitorManager
 				int modeIndex = TreeViewMonitors.SelectedNode.Index;
 
 				modelInfo.ModesArray.Delete(modeIndex);
-				TreeViewMonitors.SelectedNode.Remove();
-				if (TreeViewMonitors.SelectedNode == null) TreeViewMonitors.SelectedNode = modelNode;
+				RemoveSelectedNode();
 				mDirtyDatabase = true;
 			}
 		}
@@ -1434,6 +1429,18 @@ namespace MonitorManager
 					ActionPaste.Enabled = false;
 					break;
 			}
+		}
+
+		/// <summary>
+		/// Removes the selected node. Mono selects no node when none follows the removed one; the
+		/// parent is selected then.
+		/// </summary>
+		void RemoveSelectedNode()
+		{
+			TreeNode parent = TreeViewMonitors.SelectedNode.Parent;
+			TreeViewMonitors.SelectedNode.Remove();
+			if (TreeViewMonitors.SelectedNode == null)
+				TreeViewMonitors.SelectedNode = parent;
 		}
 
 		TreeNode TreeViewAddModelToManufacturer(TreeNode manufacturerNode, string modelName)
