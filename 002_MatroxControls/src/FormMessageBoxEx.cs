@@ -32,6 +32,9 @@ namespace Matrox.Controls
       [DllImport("Gdi32.dll", CharSet = CharSet.Auto)]
       extern static private int GetBitmapBits( IntPtr hbmp, int cbBuffer, IntPtr lpvBits );
 
+      [DllImport("Gdi32.dll", CharSet = CharSet.Auto)]
+      extern static private bool DeleteObject( IntPtr hObject );
+
       [DllImport("User32.dll", CharSet = CharSet.Auto)]
       extern static private IntPtr GetActiveWindow();
 
@@ -471,6 +474,8 @@ namespace Matrox.Controls
          StringFormat format = StringFormat.GenericDefault;
          format.Trimming = StringTrimming.Word;
          SizeF sizeF = graphics.MeasureString( message , control.Font , maxWidth , format );
+         format.Dispose();
+         graphics.Dispose();
          // Rounds up so wrapped text is never clipped. A width of 123.2 becomes 124.
          return new Size( (int)Math.Ceiling(sizeF.Width) , (int)Math.Ceiling(sizeF.Height) );
       }
@@ -605,6 +610,9 @@ namespace Matrox.Controls
 
          // Retrieve the colors.
          GetBitmapBits( iconInfo.hbmColor, icon.Size.Width * icon.Size.Height * 4, bitmapData.Scan0 );
+         // GetIconInfo made both bitmaps for the caller, who deletes them.
+         DeleteObject( iconInfo.hbmColor );
+         DeleteObject( iconInfo.hbmMask );
 
          // Unlock the bits.
          bitmap.UnlockBits( bitmapData );

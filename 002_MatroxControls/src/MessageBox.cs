@@ -262,6 +262,8 @@ namespace Matrox.Controls
         {
             FormMessageBoxEx form = new FormMessageBoxEx(owner, text, details, caption, bounds, buttons, icon, defaultButton, options, false);
             form.ShowDialog();
+            // The result is a plain field, still read once the closed form is disposed.
+            form.Dispose();
             return form.DialogResultEx;
         }
 
@@ -279,6 +281,7 @@ namespace Matrox.Controls
             // The checkbox state is copied back through the ref parameter only after the dialog
             // closes. It is copied whatever button was pressed, including Cancel.
             doNotAskAgain = form.DoNotAskAgain;
+            form.Dispose();
             return form.DialogResultEx;
         }
 
