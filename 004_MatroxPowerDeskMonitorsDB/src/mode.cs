@@ -104,8 +104,8 @@ namespace Matrox.PowerDesk.MonitorsDB
 			this.UseInternalParams = mode.UseInternalParams;
 			this.PixelDepthSupported = mode.PixelDepthSupported;
 			IVideoParametersArray srcVideoParamsArray =  mode.VideoParameters;
-			// Appends to this mode's list without clearing it, so copying into a mode that already
-			// has parameters adds duplicates.
+			// This mode's own parameters are dropped first, so it ends up holding only the source's.
+			this.VideoParameters.Clear();
 			for (int i = 0; i < srcVideoParamsArray.Count; i ++)
 			{
 				IVideoParameters srcVideoParams = srcVideoParamsArray.GetVideoParameters(i);
