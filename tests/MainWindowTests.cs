@@ -207,6 +207,18 @@ namespace Tests
 		}
 
 		[Fact]
+		public void StartWithAFileThatIsNotADatabaseGivesTheInvalidFileMessage()
+		{
+			string file = Path.Combine(mFolder, "foreign.mmd");
+			File.WriteAllText(file, "not a monitor database");
+			Answer("OK");
+			Start(file);
+			Assert.Equal(String("InvalidFile.Message"), mMessages[0]);
+			Assert.Empty(Tree.Nodes[0].Nodes);
+			Assert.Equal(string.Empty, Ui.Field<string>(mForm, "mDatabaseName"));
+		}
+
+		[Fact]
 		public void StartWithoutArgumentOpensTheInitialDatabaseOfTheConfiguration()
 		{
 			string configuration = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), Files.ConfigurationFile);
@@ -310,17 +322,20 @@ namespace Tests
 		}
 
 		[Fact]
-		public void OpeningAForeignFileGivesTheInvalidFileMessageAndSaveWritesOverIt()
+		public void OpeningAForeignFileGivesTheInvalidFileMessageAndSaveKeepsTheOpenDatabasesFile()
 		{
 			string file = Path.Combine(mFolder, "foreign.mmd");
 			File.WriteAllText(file, "not a monitor database");
-			Start(SampleDatabase("own.mmd", "Acme/View 17"));
+			string own = SampleDatabase("own.mmd", "Acme/View 17");
+			Start(own);
+			Menu("MenuItemAddManufacturer");
 			AnswerFile(file);
-			Answer("OK");
+			Answer("No", "OK");
 			Menu("MenuItemOpen");
-			Assert.Equal(String("InvalidFile.Message"), mMessages[0]);
+			Assert.Equal(String("InvalidFile.Message"), mMessages[1]);
 			Menu("MenuItemSave");
-			Assert.True(Read(file).Contains("Acme"));
+			Assert.Equal("not a monitor database", File.ReadAllText(file));
+			Assert.True(Read(own).Contains("Manufacturer (1)"));
 		}
 
 		#endregion
@@ -524,7 +539,18 @@ namespace Tests
 			Answer("Yes");
 			Menu("MenuItemRemoveMode");
 			Assert.Equal("800 x 600", Tree.SelectedNode.Text);
-			Assert.Equal(800, Ui.Field<NumericUpDown>(Ui.Field<object>(mForm, "mPanelMode"), "NumericUpDownWidth").Value);
+			Control panel = (Control)Ui.Field<object>(mForm, "mPanelMode");
+			Assert.Equal(800, Ui.Field<NumericUpDown>(panel, "NumericUpDownWidth").Value);
+
+			// A mode that an applied size moved in the tree is the one removed.
+			Select(Node("Acme", "View 17", "1024 x 768"));
+			Ui.Field<NumericUpDown>(panel, "NumericUpDownWidth").Value = 720;
+			Ui.Field<NumericUpDown>(panel, "NumericUpDownHeight").Value = 576;
+			Ui.Click(Ui.Field<ImageLink>(panel, "ImageLinkApply"));
+			Answer("Yes");
+			Menu("MenuItemRemoveMode");
+			IMode[] left = Read(SaveTo("next-saved.mmd")).GetModels("Acme").GetModelInfo("View 17").ModesArray.Modes;
+			Assert.Equal(new[] { new Size(800, 600) }, Array.ConvertAll(left, mode => mode.Size));
 		}
 
 		/// <summary>Actions > Add mode on the selected model, answering the dialog with this size.</summary>
@@ -579,6 +605,16 @@ namespace Tests
 			Ui.Click(Ui.Field<ImageLink>(panel, "ImageLinkApply"));
 			Assert.NotNull(Node("Acme", "View 17", "1152 x 864"));
 			Assert.Equal(new Size(1152, 864), Read(SaveTo("mode-saved.mmd")).GetModels("Acme").GetModelInfo("View 17").ModesArray.GetMode(0).Size);
+
+			// Yes to leaving with another mode's size is refused as Apply is, and the panel stays.
+			Select(Node("Acme", "View 17"));
+			AddMode(800, 600);
+			Ui.Field<NumericUpDown>(panel, "NumericUpDownWidth").Value = 1152;
+			Ui.Field<NumericUpDown>(panel, "NumericUpDownHeight").Value = 864;
+			Answer("Yes", "OK");
+			Select(Node("Acme"));
+			Assert.Equal(String("ModeAlreadyExist.Message"), mMessages[2]);
+			Assert.Same(Node("Acme", "View 17", "800 x 600"), Tree.SelectedNode);
 		}
 
 		#endregion
@@ -689,7 +725,7 @@ namespace Tests
 		{
 			string setup = Path.Combine(mFolder, "setup");
 			Directory.CreateDirectory(setup);
-			File.WriteAllText(Path.Combine(setup, "driver.inf"), "[Registry]\r\nHKR,,Mga.SingleResolutions,0x00000001,\\\r\n%R_640x480%,\\\r\n%R_1024x768%\r\n");
+			File.WriteAllText(Path.Combine(setup, "driver.inf"), "[Registry]\r\nHKR,,Mga.SingleResolutions,0x00000001,\\\r\n%R_640x480%,\\\r\n%R_1600x%,\\\r\n%R_1024x768%\r\n");
 			File.WriteAllText(Path.Combine(setup, "Setup.ini"), "[SETUP]\r\nNAME=Driver\r\n[REGISTRY]\r\nOther = 1\r\n");
 			Manufacturers db = Read(SampleDatabase("setup.mmd", "Acme/View 17"));
 			IMode added = db.GetModels("Acme").GetModelInfo("View 17").ModesArray.CreateNewMode();

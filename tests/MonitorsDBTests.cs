@@ -86,6 +86,12 @@ namespace Tests
 			IModeArray copied = target.GetModels("Acme").GetModelInfo("View 17").ModesArray;
 			Assert.Equal(3, copied.Modes.Length);
 			Assert.Equal(40000, copied.GetMode(0).VideoParameters.GetVideoParameters(0).PixelClock);
+
+			IMode own = source.GetModels("Acme").GetModelInfo("View 17").ModesArray.CreateNewMode();
+			own.VideoParameters.CreateNewVideoParameters().PixelClock = 108000;
+			Assert.True(own.Copy(copied.GetMode(0)));
+			Assert.Equal(1, own.VideoParameters.Count);
+			Assert.Equal(40000, own.VideoParameters.GetVideoParameters(0).PixelClock);
 		}
 
 		[Fact]
@@ -94,9 +100,9 @@ namespace Tests
 			Manufacturers db = SampleDatabase();
 			IModels models = db.GetModels("Acme");
 			IModeArray modes = models.GetModelInfo("View 17").ModesArray;
-			modes.GetMode(0);
+			modes.CreateNewMode().Size = new Size(640, 480);
 			modes.Delete(0);
-			Assert.Equal(new Size(1280, 960), modes.GetMode(0).Size);
+			Assert.Equal(new Size(800, 600), modes.GetMode(0).Size);
 			models.DeleteModel("View 17");
 			Assert.Null(models.GetModelInfo("View 17"));
 			db.DeleteManufacturer("Acme");

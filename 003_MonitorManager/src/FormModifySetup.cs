@@ -134,6 +134,7 @@ namespace MonitorManager
 					}
 				}
 			}
+			graphics.Dispose();
 			ComboBoxMonitor1.SelectedIndex = 0;
 			ComboBoxMonitor2.SelectedIndex = 0;
 			ComboBoxMonitor3.SelectedIndex = 0;

@@ -317,21 +317,34 @@ namespace MonitorManager
 			mInitialSettings = new XMLInitialSettings();
 
 			// Without a file argument, the initial database from XMLInitialSettings is loaded if
-			// one is named. Otherwise the empty database stays.
-			if (mDatabaseName == String.Empty)
+			// one is named. Otherwise the empty database stays, as it does, unnamed, when the file
+			// cannot be read.
+			try
 			{
-				if (mInitialSettings.InitialDB != String.Empty)
+				if (mDatabaseName == String.Empty)
 				{
-					FileSettingsReader reader = new FileSettingsReader(mInitialSettings.InitialDB);
+					if (mInitialSettings.InitialDB != String.Empty)
+					{
+						FileSettingsReader reader = new FileSettingsReader(mInitialSettings.InitialDB);
+						mMonitorDB = Manufacturers.FromReader(reader);
+						PopulateTreeViewWithDB();
+					}
+				}
+				else
+				{
+					FileSettingsReader reader = new FileSettingsReader(mDatabaseName);
 					mMonitorDB = Manufacturers.FromReader(reader);
 					PopulateTreeViewWithDB();
 				}
 			}
-			else
+			catch
 			{
-				FileSettingsReader reader = new FileSettingsReader(mDatabaseName);
-				mMonitorDB = Manufacturers.FromReader(reader);
-				PopulateTreeViewWithDB();
+				mDatabaseName = String.Empty;
+				string message = StaticManagers.StringManager.GetString("InvalidFile.Message");
+				string caption = StaticManagers.StringManager.GetString("InvalidFile.Caption");
+				// Shown once the window loads: a dialog here would run the actions' updates on a
+				// half-built window.
+				Load += delegate { MessageBoxEx.Show(this,message,caption,MessageBoxExButtons.OK); };
 			}
 
 
@@ -382,9 +395,9 @@ namespace MonitorManager
 					else
 				{
 						// Before version 5, only the primary adapter is checked. The
-						// DISPLAY_DEVICE here was never filled in, so the key and value are
-						// whatever the empty structure holds.
-						mCompatibleAdapter.Add(device.DeviceName, device.DeviceString);
+						// DISPLAY_DEVICE here was never filled in, so the adapter is named
+						// "DISPLAY", as BoardIsMedical names the primary adapter.
+						mCompatibleAdapter.Add("DISPLAY", device.DeviceString);
 					}
 				}
 			}
@@ -563,7 +576,7 @@ namespace MonitorManager
 							e.Node.Text = e.Label;
 							// The manufacturers are re-sorted after a rename, so the node can move
 							// to its new alphabetical place.
-							TreeNodesSorter.Sort(TreeViewMonitors.TopNode.Nodes);
+							TreeNodesSorter.Sort(e.Node.Parent.Nodes);
 								mDirtyDatabase = true;
 						}
 						break;
@@ -1011,9 +1024,9 @@ namespace MonitorManager
 				IModelInfo modelInfo = models.GetModelInfo(modelNode.Text);
 
 				// Index must be read before Remove, because a removed node no longer has a
-				// meaningful index. Deleting by that index assumes the tree position of a mode
-				// matches its position in ModesArray. The mode is deleted first, because removing
-				// the node selects the next one, whose mode the panel then loads by its index.
+				// meaningful index. ModesArray deletes by that index in the tree's size order. The
+				// mode is deleted first, because removing the node selects the next one, whose mode
+				// the panel then loads by its index.
 				int modeIndex = TreeViewMonitors.SelectedNode.Index;
 
 				modelInfo.ModesArray.Delete(modeIndex);
@@ -1179,11 +1192,12 @@ namespace MonitorManager
 			{
 				try
 				{
-					mDatabaseName = dlg.FileName;
-					FileSettingsReader reader = new FileSettingsReader(mDatabaseName);
+					FileSettingsReader reader = new FileSettingsReader(dlg.FileName);
 					mMonitorDB = Manufacturers.FromReader(reader);
+					mDatabaseName = dlg.FileName;
 
 					PopulateTreeViewWithDB();
+					mDirtyDatabase = false;
 				}
 				catch
 				{
@@ -1191,9 +1205,7 @@ namespace MonitorManager
 					string caption = StaticManagers.StringManager.GetString("InvalidFile.Caption");
 					MessageBoxEx.Show(this,message,caption,MessageBoxExButtons.OK);
 				}
-				// The dirty flag is cleared even when the file was invalid. In that case
-				// mDatabaseName already holds the new file name.
-				mDirtyDatabase = false;
+				// An invalid file leaves the database, its name and its dirty flag as they were.
 			}
 		}
 
@@ -1896,11 +1908,13 @@ namespace MonitorManager
 				// ignored silently.
 				Microsoft.Win32.RegistryKey fileExtensionTypoKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(extension);
 				string filetypeTypoKey = (string)fileExtensionTypoKey.GetValue(null);
+				fileExtensionTypoKey.Close();
 				Microsoft.Win32.RegistryKey checkchmIsRegistered = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(filetypeTypoKey + "\\shell\\open\\command");
 				if (checkchmIsRegistered == null)
 				{
 					return;
 				}
+				checkchmIsRegistered.Close();
 
 				Process.Start(chmFile);
 			}

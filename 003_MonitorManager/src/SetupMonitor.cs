@@ -163,9 +163,7 @@ namespace MonitorManager
 			// test all inf files
 			foreach (FileInfo infFile in infFiles)
 			{
-				// The buffer is sized to the file length. A zero-length .inf file makes the buffer
-				// size zero, which StreamReader rejects.
-				StreamReader sr = new StreamReader(infFile.FullName, Encoding.ASCII, true,Convert.ToInt32(infFile.Length));
+				StreamReader sr = new StreamReader(infFile.FullName, Encoding.ASCII, true);
 				string content = sr.ReadToEnd();
 				sr.Close();
 				// test inf file content
@@ -218,7 +216,7 @@ namespace MonitorManager
 			// test all inf files
 			foreach (FileInfo infFile in infFolders)
 			{
-				StreamReader sr = new StreamReader(infFile.FullName, Encoding.ASCII, true,Convert.ToInt32(infFile.Length));
+				StreamReader sr = new StreamReader(infFile.FullName, Encoding.ASCII, true);
 				string content = sr.ReadToEnd();
 				sr.Close();
 				// test inf file content
@@ -238,14 +236,16 @@ namespace MonitorManager
 						// loop stops at the first line without a trailing backslash.
 						line = regexLine.Match(content,modeIndex).Result("${string}");
 						modeIndex += line.Length + 2;
-						// An empty width or height group, as in %R_640x%, makes Convert.ToInt32
-						// throw.
-						int width = Convert.ToInt32(regexMode.Match(line).Result("${width}"));
-						int height = Convert.ToInt32(regexMode.Match(line).Result("${height}"));
-						Point modePoint = new Point(width,height);
+						string width = regexMode.Match(line).Result("${width}");
+						string height = regexMode.Match(line).Result("${height}");
+						// A line that gives only the width or only the height, as %R_640x%, names
+						// no mode and is skipped.
+						if (width.Length == 0 || height.Length == 0)
+							continue;
+						Point modePoint = new Point(Convert.ToInt32(width),Convert.ToInt32(height));
 						if (modesCollection.IndexOf(modePoint) == -1)
 						{
-							modesCollection.Add(new Point(width,height));
+							modesCollection.Add(modePoint);
 						}
 					}
 					while(line.EndsWith("\\"));
@@ -298,7 +298,7 @@ namespace MonitorManager
 			FileInfo iniFile = new FileInfo(setupFolder + @"\Setup.ini");
 			if (iniFile.Exists)
 			{
-				StreamReader sr = new StreamReader(iniFile.FullName, Encoding.ASCII, true,Convert.ToInt32(iniFile.Length));
+				StreamReader sr = new StreamReader(iniFile.FullName, Encoding.ASCII, true);
 				content = sr.ReadToEnd();
 				sr.Close();
 				// find the REGISTRY section

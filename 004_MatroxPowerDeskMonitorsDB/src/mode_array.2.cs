@@ -17,7 +17,7 @@ namespace Matrox.PowerDesk.MonitorsDB
 	public interface IModeArray
 	{
 		/// <summary>
-		/// Reading Modes or calling GetMode sorts the stored list by width, then height.
+		/// Reading Modes or calling GetMode or Delete sorts the stored list by width, then height.
 		/// </summary>
 		IMode[] Modes { get; }
 		IMode GetMode(int index);

@@ -24,8 +24,7 @@ namespace Matrox.PowerDesk.MonitorsDB
 			{
 				ArrayList	modes = new ArrayList();
 
-				// Sorts the stored list in place, so reading Modes reorders the saved data and
-				// shifts the indices used by Delete.
+				// Sorts the stored list in place, so reading Modes reorders the saved data.
 				mModes.Sort(new ModeComparer());
 				foreach (Hashtable mode in mModes)
 				{
@@ -37,8 +36,7 @@ namespace Matrox.PowerDesk.MonitorsDB
 
 		public IMode GetMode(int index)
 		{
-			// Sorting before indexing keeps indices matching the order given by Modes; Delete does
-			// not sort, so call it with an index from a sorted view.
+			// Sorting before indexing keeps indices matching the order given by Modes.
 			mModes.Sort(new ModeComparer());
 			return new Mode((Hashtable)mModes[index]);
 		}
@@ -54,6 +52,8 @@ namespace Matrox.PowerDesk.MonitorsDB
 
 		public void Delete(int index)
 		{
+			// The index refers to the sorted order, as in GetMode.
+			mModes.Sort(new ModeComparer());
 			mModes.RemoveAt(index);
 		}
 

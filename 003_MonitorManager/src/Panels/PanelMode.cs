@@ -145,8 +145,9 @@ namespace MonitorManager.Panels
 
 		/// <summary>
 		/// Called before the panel is hidden. With unapplied edits the user picks: Yes applies and
-		/// leaves, No discards and leaves, Cancel keeps the panel shown. Returning true blocks the
-		/// hide.
+		/// leaves, No discards and leaves, Cancel keeps the panel shown. Yes with a size that
+		/// another mode has is refused as Apply refuses it, and the panel stays shown. Returning
+		/// true blocks the hide.
 		/// </summary>
 		public override bool PreventVisibleOff
 		{
@@ -160,6 +161,13 @@ namespace MonitorManager.Panels
 
 					if(result == DialogResultEx.Yes)
 					{
+						if( ModeAlreadyExist() == true )
+						{
+							message = StaticManagers.StringManager.GetString("ModeAlreadyExist.Message");
+							caption = StaticManagers.StringManager.GetString("ModeAlreadyExist.Caption");
+							MessageBoxEx.Show( this.Parent, message, caption, MessageBoxExButtons.OK );
+							return true;
+						}
 						UpdateModeWithUI();
 						OnDataChanged( this, new EventArgs() );
 					}
@@ -663,6 +671,7 @@ namespace MonitorManager.Panels
 				{
 					GenerateTimingWithGTF( formGTFGeneration.RefreshRate);
 				}
+				formGTFGeneration.Dispose();
 
 				UpdateInterface();
 				mInternalUpdate = false;
