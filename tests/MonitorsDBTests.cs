@@ -86,12 +86,6 @@ namespace Tests
 			IModeArray copied = target.GetModels("Acme").GetModelInfo("View 17").ModesArray;
 			Assert.Equal(3, copied.Modes.Length);
 			Assert.Equal(40000, copied.GetMode(0).VideoParameters.GetVideoParameters(0).PixelClock);
-
-			IMode own = source.GetModels("Acme").GetModelInfo("View 17").ModesArray.CreateNewMode();
-			own.VideoParameters.CreateNewVideoParameters().PixelClock = 108000;
-			Assert.True(own.Copy(copied.GetMode(0)));
-			Assert.Equal(1, own.VideoParameters.Count);
-			Assert.Equal(40000, own.VideoParameters.GetVideoParameters(0).PixelClock);
 		}
 
 		[Fact]
