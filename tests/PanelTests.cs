@@ -101,7 +101,7 @@ namespace Tests
 		public void GtfGeneratesTheTimings()
 		{
 			Ui.WhenShown("FormGTFGeneration", f => Ui.Click(Ui.Field<ImageLink>(f, "ImageLinkGenerate")));
-			Ui.Click(Link("GenerateTimming"));
+			Ui.Click(Link("GenerateTiming"));
 			// 1344 pixels in 20.9644 us: 64108.8 kHz
 			Assert.Equal("1024 768 64109 47.7 56 104 160 60 1 3 23", Shown());
 			Assert.True(Ui.Field<CheckBox>(mPanel, "CheckBoxVerticalSyncPol").Checked);

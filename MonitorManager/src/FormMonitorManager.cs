@@ -1057,7 +1057,7 @@ namespace MonitorManager
 				// Only the mode will return this event
 				TreeNode currentNode = mCurrentNode;
 
-				IMode mode = mPanelMode.mode;
+				IMode mode = mPanelMode.Mode;
 
 				string text = string.Format("{0:####} x {1:###}",mode.Size.Width,mode.Size.Height);
 				currentNode.Text =  text;

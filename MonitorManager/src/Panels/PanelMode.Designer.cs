@@ -31,7 +31,7 @@ namespace MonitorManager.Panels
 			this.NumericUpDownRefreshRate = new System.Windows.Forms.NumericUpDown();
 			this.GroupBoxHorizontalSyncs = new System.Windows.Forms.GroupBox();
 			this.GroupBoxVerticalSyncs = new System.Windows.Forms.GroupBox();
-			this.ImageLinkGenerateTimming = new Matrox.Controls.ImageLink();
+			this.ImageLinkGenerateTiming = new Matrox.Controls.ImageLink();
 			this.LabelHorizontalRefreshTitle = new System.Windows.Forms.Label();
 			this.NumericUpDownHorizontalRefresh = new System.Windows.Forms.NumericUpDown();
 			this.LabelHorizontalFPorchTitle = new System.Windows.Forms.Label();
@@ -187,7 +187,7 @@ namespace MonitorManager.Panels
 			// 
 			// GroupBoxVideoParameters
 			// 
-			this.GroupBoxVideoParameters.Controls.Add(this.ImageLinkGenerateTimming);
+			this.GroupBoxVideoParameters.Controls.Add(this.ImageLinkGenerateTiming);
 			this.GroupBoxVideoParameters.Controls.Add(this.GroupBoxVerticalSyncs);
 			this.GroupBoxVideoParameters.Controls.Add(this.GroupBoxHorizontalSyncs);
 			this.GroupBoxVideoParameters.Controls.Add(this.NumericUpDownRefreshRate);
@@ -484,14 +484,14 @@ namespace MonitorManager.Panels
 			this.CheckBoxVerticalSyncPol.Text = "Positive polarity";
 			this.CheckBoxVerticalSyncPol.CheckedChanged += new System.EventHandler(this.CheckBoxSyncPol_CheckedChanged);
 			// 
-			// ImageLinkGenerateTimming
+			// ImageLinkGenerateTiming
 			// 
-			this.ImageLinkGenerateTimming.Location = new System.Drawing.Point(22, 244);
-			this.ImageLinkGenerateTimming.Name = "ImageLinkGenerateTimming";
-			this.ImageLinkGenerateTimming.Size = new System.Drawing.Size(260, 20);
-			this.ImageLinkGenerateTimming.TabIndex = 8;
-			this.ImageLinkGenerateTimming.Text = "Generate timings (GTF)...";
-			this.ImageLinkGenerateTimming.Click += new System.EventHandler(this.ImageLinkGenerateTimming_Click);
+			this.ImageLinkGenerateTiming.Location = new System.Drawing.Point(22, 244);
+			this.ImageLinkGenerateTiming.Name = "ImageLinkGenerateTiming";
+			this.ImageLinkGenerateTiming.Size = new System.Drawing.Size(260, 20);
+			this.ImageLinkGenerateTiming.TabIndex = 8;
+			this.ImageLinkGenerateTiming.Text = "Generate timings (GTF)...";
+			this.ImageLinkGenerateTiming.Click += new System.EventHandler(this.ImageLinkGenerateTiming_Click);
 			// 
 			// ImageLinkApply
 			// 

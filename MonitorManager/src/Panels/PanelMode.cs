@@ -69,7 +69,7 @@ namespace MonitorManager.Panels
 			private System.Windows.Forms.CheckBox CheckBoxHideMode;
 
 			private System.Windows.Forms.GroupBox GroupBoxVideoParameters;
-			private Matrox.Controls.ImageLink ImageLinkGenerateTimming;
+			private Matrox.Controls.ImageLink ImageLinkGenerateTiming;
 			private System.Windows.Forms.CheckBox CheckBoxAutomaticComputation;
 			private System.Windows.Forms.CheckBox CheckBoxInterlaced;
 
@@ -208,7 +208,7 @@ namespace MonitorManager.Panels
 			mInternalUpdate = false;
 		}
 
-		public IMode mode
+		public IMode Mode
 		{
 			get { return mMode; }
 		}
@@ -237,13 +237,13 @@ namespace MonitorManager.Panels
 			//Video parameters
 			IVideoParameters videoParameters = mMode.VideoParameters.GetVideoParameters( 0 );
 			NumericUpDownPixelClock.Value = videoParameters.PixelClock;
-			NumericUpDownRefreshRate.Value = Convert.ToDecimal(videoParameters.VerticalRefreshRate);
+			NumericUpDownRefreshRate.Value = videoParameters.VerticalRefreshRate;
 
 			NumericUpDownVerticalFPorch.Value = videoParameters.VerticalFrontPorch;		
 			NumericUpDownVerticalSync.Value = videoParameters.VerticalSync;
 			NumericUpDownVerticalBPorch.Value = videoParameters.VerticalBackPorch;
 
-			NumericUpDownHorizontalRefresh.Value = Convert.ToDecimal(videoParameters.HorizontalRefreshRate);
+			NumericUpDownHorizontalRefresh.Value = videoParameters.HorizontalRefreshRate;
 			NumericUpDownHorizontalFPorch.Value = videoParameters.HorizontalFrontPorch;		
 			NumericUpDownHorizontalSync.Value = videoParameters.HorizontalSync;
 			NumericUpDownHorizontalBPorch.Value = videoParameters.HorizontalBackPorch;
@@ -457,44 +457,45 @@ namespace MonitorManager.Panels
 			decimal gtfMinVSyncBpInterval = Math.Round( GTF_MINVSYNCBP / gtfHorizontalPeriodEstimated, 0 );
 
 			//VSYNC interval
-			decimal gtfVideoSync = GTF_VSYNCRQD;
+			decimal gtfVerticalSync = GTF_VSYNCRQD;
 
 			//BACK PORCH interval
-			decimal GtfVideoBPorch = gtfMinVSyncBpInterval - GTF_VSYNCRQD;
+			decimal gtfVerticalBackPorch = gtfMinVSyncBpInterval - GTF_VSYNCRQD;
 
 			//TOTAL Vertical Period
-			decimal GtfTotalVerticalPeriod =  (reportedVertical + gtfMinVSyncBpInterval + 1);
+			decimal gtfTotalVerticalLines =  (reportedVertical + gtfMinVSyncBpInterval + 1);
 
-			decimal frameTimeMicroseconds = 1000000 / gtfHorizontalPeriodEstimated / GtfTotalVerticalPeriod;
+			decimal verticalFieldRateEstimated = 1000000 / gtfHorizontalPeriodEstimated / gtfTotalVerticalLines;
 
 			//Actual Horizontal Period
-			decimal actualHorizontalPeriod = gtfHorizontalPeriodEstimated / (refreshRate / frameTimeMicroseconds);
+			decimal actualHorizontalPeriod = gtfHorizontalPeriodEstimated / (refreshRate / verticalFieldRateEstimated);
 
 			//Compute ideal ratio
 			decimal gtfIdealRatio = new Decimal(GTF_C) - (new Decimal( GTF_M) * actualHorizontalPeriod / new Decimal(1000));
-			decimal gtfMarginAndCellRounded = Math.Round( gtfReportedHorizontal * gtfIdealRatio / (new Decimal(100) - gtfIdealRatio) / new Decimal(GTF_CELLGRAN * 2), 0) * new Decimal(GTF_CELLGRAN * 2);
-			decimal GtfTotalActivePixels = gtfReportedHorizontal + gtfMarginAndCellRounded;
-			decimal GtfTotalActivePeriodMicroseconds = GtfTotalActivePixels * new Decimal(1000) / actualHorizontalPeriod;
-			decimal GtfHorizontalFrequency = new Decimal(1000) / actualHorizontalPeriod;
-			// The sync width is rounded to whole multiples of GTF_HSYNCPERCENT pixels.
-			decimal GtfVideoSyncWidth = Math.Round( new Decimal(GTF_HSYNCPERCENT) * GtfTotalActivePixels / GTF_HSYNCPERCENT / new Decimal( 100 ), 0 ) * GTF_HSYNCPERCENT;
-			decimal gtfHorizontalLeftMargin = gtfMarginAndCellRounded / new Decimal( 2 ) - GtfVideoSyncWidth;
-			decimal gtfHorizontalRightMargin = gtfHorizontalLeftMargin + GtfVideoSyncWidth;
+			decimal gtfHorizontalBlank = Math.Round( gtfReportedHorizontal * gtfIdealRatio / (new Decimal(100) - gtfIdealRatio) / new Decimal(GTF_CELLGRAN * 2), 0) * new Decimal(GTF_CELLGRAN * 2);
+			decimal gtfTotalPixels = gtfReportedHorizontal + gtfHorizontalBlank;
+			decimal gtfPixelClock = gtfTotalPixels * new Decimal(1000) / actualHorizontalPeriod;
+			decimal gtfHorizontalFrequency = new Decimal(1000) / actualHorizontalPeriod;
+			// The sync width, GTF_HSYNCPERCENT percent of the total, is rounded to whole multiples of
+			// GTF_CELLGRAN pixels.
+			decimal gtfHorizontalSync = Math.Round( new Decimal(GTF_HSYNCPERCENT) * gtfTotalPixels / GTF_CELLGRAN / new Decimal( 100 ), 0 ) * GTF_CELLGRAN;
+			decimal gtfHorizontalFrontPorch = gtfHorizontalBlank / new Decimal( 2 ) - gtfHorizontalSync;
+			decimal gtfHorizontalBackPorch = gtfHorizontalFrontPorch + gtfHorizontalSync;
 
 			// Held so the value assignments below do not fire the automatic-computation handlers
 			// midway and overwrite the generated set.
 			mInternalUpdate = true;
 
 			//Update user interface
-			NumericUpDownPixelClock.Value = GtfTotalActivePeriodMicroseconds;//External
-			NumericUpDownHorizontalRefresh.Value = Math.Round( GtfHorizontalFrequency, 1 );//External
-			NumericUpDownHorizontalBPorch.Value = gtfHorizontalRightMargin;
-			NumericUpDownHorizontalSync.Value = GtfVideoSyncWidth;
-			NumericUpDownHorizontalFPorch.Value = gtfHorizontalLeftMargin;
+			NumericUpDownPixelClock.Value = gtfPixelClock;//External
+			NumericUpDownHorizontalRefresh.Value = Math.Round( gtfHorizontalFrequency, 1 );//External
+			NumericUpDownHorizontalBPorch.Value = gtfHorizontalBackPorch;
+			NumericUpDownHorizontalSync.Value = gtfHorizontalSync;
+			NumericUpDownHorizontalFPorch.Value = gtfHorizontalFrontPorch;
 			NumericUpDownRefreshRate.Value = refreshRate;//External
 			NumericUpDownVerticalFPorch.Value = GTF_MINPORCH;
-			NumericUpDownVerticalSync.Value = gtfVideoSync;
-			NumericUpDownVerticalBPorch.Value = GtfVideoBPorch;		
+			NumericUpDownVerticalSync.Value = gtfVerticalSync;
+			NumericUpDownVerticalBPorch.Value = gtfVerticalBackPorch;		
 			CheckBoxInterlaced.Checked = false;
 			CheckBoxVerticalSyncPol.Checked = true;
 			CheckBoxHorizontalSyncPol.Checked = false;
@@ -503,15 +504,15 @@ namespace MonitorManager.Panels
 			//Update coherant mode
 			mCoherantMode = new CoherantMode(	Convert.ToInt32(gtfReportedHorizontal), 
 															Convert.ToInt32(reportedVertical), 
-															Convert.ToInt32(GtfTotalActivePeriodMicroseconds), 
-															GtfHorizontalFrequency, 
-															Convert.ToInt32(gtfHorizontalLeftMargin), 
-															Convert.ToInt32(GtfVideoSyncWidth), 
-															Convert.ToInt32(gtfHorizontalRightMargin), 
+															Convert.ToInt32(gtfPixelClock), 
+															gtfHorizontalFrequency, 
+															Convert.ToInt32(gtfHorizontalFrontPorch), 
+															Convert.ToInt32(gtfHorizontalSync), 
+															Convert.ToInt32(gtfHorizontalBackPorch), 
 															refreshRate, 
 															GTF_MINPORCH, 
 															GTF_VSYNCRQD, 
-															Convert.ToInt32(GtfVideoBPorch), 
+															Convert.ToInt32(gtfVerticalBackPorch), 
 															false,
 															true,
 															false
@@ -658,7 +659,7 @@ namespace MonitorManager.Panels
 			}
 		}
 
-		private void ImageLinkGenerateTimming_Click(object sender, System.EventArgs e)
+		private void ImageLinkGenerateTiming_Click(object sender, System.EventArgs e)
 		{
 			if( mInternalUpdate == false )
 			{
