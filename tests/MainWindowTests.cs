@@ -428,7 +428,7 @@ namespace Tests
 
 			Select(Tree.Nodes[0]);
 			Answer("Yes");
-			Menu("MenuItemRemoveALlManufacturers");
+			Menu("MenuItemRemoveAllManufacturers");
 			Assert.Empty(Tree.Nodes[0].Nodes);
 		}
 
@@ -761,10 +761,10 @@ namespace Tests
 		public void ToolbarAndConfirmationSwitchesAreSavedForTheNextStart()
 		{
 			Start(string.Empty);
-			Assert.True(Ui.Field<MenuItem>(mForm, "MenuItemConfimModifySetup").Checked);
+			Assert.True(Ui.Field<MenuItem>(mForm, "MenuItemConfirmModifySetup").Checked);
 			Menu("MenuItemViewToolbar");
 			Menu("MenuItemConfirmRemoveManufacturer");
-			Menu("MenuItemConfimModifySetup");
+			Menu("MenuItemConfirmModifySetup");
 			Assert.False(Ui.Field<Panel>(mForm, "PanelToolbar").Visible);
 			mForm.Dispose();
 
@@ -772,7 +772,7 @@ namespace Tests
 			Assert.False(Ui.Field<Panel>(mForm, "PanelToolbar").Visible);
 			Assert.False(Ui.Field<MenuItem>(mForm, "MenuItemConfirmRemoveManufacturer").Checked);
 			Assert.True(Ui.Field<MenuItem>(mForm, "MenuItemConfirmRemoveModel").Checked);
-			Assert.False(Ui.Field<MenuItem>(mForm, "MenuItemConfimModifySetup").Checked);
+			Assert.False(Ui.Field<MenuItem>(mForm, "MenuItemConfirmModifySetup").Checked);
 			Menu("MenuItemAddManufacturer");
 			Select(Node("Manufacturer (1)"));
 			Menu("MenuItemRemoveManufacturer");

@@ -59,7 +59,7 @@ namespace MonitorManager
 			this.MenuItemAddMode = new System.Windows.Forms.MenuItem();
 			this.MenuItemRemoveMode = new System.Windows.Forms.MenuItem();
 			this.MenuItemRemoveAllMode = new System.Windows.Forms.MenuItem();
-			this.MenuItemRemoveALlManufacturers = new System.Windows.Forms.MenuItem();
+			this.MenuItemRemoveAllManufacturers = new System.Windows.Forms.MenuItem();
 			this.MenuItemRemoveAllModels = new System.Windows.Forms.MenuItem();
 			this.MenuItemSeparatorManufacturersModels = new System.Windows.Forms.MenuItem();
 			this.MenuItemSeparatorModelsModes = new System.Windows.Forms.MenuItem();
@@ -73,7 +73,7 @@ namespace MonitorManager
 			this.ActionExit = new ActionList.Actions.Action(this.components);
 			this.ActionImport = new ActionList.Actions.Action(this.components);
 			this.ImageListToolbar = new System.Windows.Forms.ImageList(this.components);
-			this.ActionExportModeToXML = new ActionList.Actions.Action(this.components);
+			this.ActionExportModelToXML = new ActionList.Actions.Action(this.components);
 			this.ActionApplyMonitor = new ActionList.Actions.Action(this.components);
 			this.MenuItemApplyModel = new System.Windows.Forms.MenuItem();
 			this.ActionCut = new ActionList.Actions.Action(this.components);
@@ -132,7 +132,7 @@ namespace MonitorManager
 			this.MenuItemHelpDisclaimerSeparator = new System.Windows.Forms.MenuItem();
 			this.ActionModifySetup = new ActionList.Actions.Action(this.components);
 			this.MenuItemModifySetup = new System.Windows.Forms.MenuItem();
-			this.MenuItemConfimModifySetup = new System.Windows.Forms.MenuItem();
+			this.MenuItemConfirmModifySetup = new System.Windows.Forms.MenuItem();
 			this.FormAppearanceSaver = new global::FormAppearanceSaver.FormAppearanceSaver(this.components);
 			this.PanelToolbar.SuspendLayout();
 			this.PanelMonitors.SuspendLayout();
@@ -221,7 +221,7 @@ namespace MonitorManager
 			// 
 			this.ActionRemoveAllManufacturers.Execute += new System.EventHandler(this.ActionRemoveAllManufacturers_Execute);
 			this.ActionRemoveAllManufacturers.Update += new System.EventHandler(this.ActionRemoveAllManufacturers_Update);
-			this.ActionListActions.SetAction(this.MenuItemRemoveALlManufacturers, this.ActionRemoveAllManufacturers);
+			this.ActionListActions.SetAction(this.MenuItemRemoveAllManufacturers, this.ActionRemoveAllManufacturers);
 			this.ActionListActions.SetAction(this.MenuItemContextRemoveAllManufacturers, this.ActionRemoveAllManufacturers);
 			this.ActionListActions.SetAction(this.ButtonRemoveAllManufacturers, this.ActionRemoveAllManufacturers);
 			// 
@@ -289,12 +289,12 @@ namespace MonitorManager
 			this.ActionListActions.SetAction(this.MenuItemApplyMonitor, this.ActionApplyMonitor);
 			this.ActionListActions.SetAction(this.ButtonApplyModel, this.ActionApplyMonitor);
 			// 
-			// ActionExportModeToXML
+			// ActionExportModelToXML
 			// 
-			this.ActionExportModeToXML.Execute += new System.EventHandler(this.ActionExportModeToXML_Execute);
-			this.ActionExportModeToXML.Update += new System.EventHandler(this.ActionExportModeToXML_Update);
-			this.ActionListActions.SetAction(this.MenuItemExportToXML, this.ActionExportModeToXML);
-			this.ActionListActions.SetAction(this.MenuItemContextExportToXML, this.ActionExportModeToXML);
+			this.ActionExportModelToXML.Execute += new System.EventHandler(this.ActionExportModelToXML_Execute);
+			this.ActionExportModelToXML.Update += new System.EventHandler(this.ActionExportModelToXML_Update);
+			this.ActionListActions.SetAction(this.MenuItemExportToXML, this.ActionExportModelToXML);
+			this.ActionListActions.SetAction(this.MenuItemContextExportToXML, this.ActionExportModelToXML);
 			// 
 			// ActionResetMatroxMonitor
 			// 
@@ -401,7 +401,7 @@ namespace MonitorManager
 			// MenuItemActions
 			// 
 			this.MenuItemActions.Index = 3;
-			this.MenuItemActions.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {this.MenuItemAddManufacturer, this.MenuItemRenameManufacturer, this.MenuItemRemoveManufacturer, this.MenuItemRemoveALlManufacturers, this.MenuItemSeparatorManufacturersModels, this.MenuItemAddModel, this.MenuItemRenameModel, this.MenuItemRemoveModel, this.MenuItemRemoveAllModels, this.MenuItemSeparatorModelsModes, this.MenuItemAddMode, this.MenuItemRemoveMode, this.MenuItemRemoveAllMode, this.MenuItemApplyModel});
+			this.MenuItemActions.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {this.MenuItemAddManufacturer, this.MenuItemRenameManufacturer, this.MenuItemRemoveManufacturer, this.MenuItemRemoveAllManufacturers, this.MenuItemSeparatorManufacturersModels, this.MenuItemAddModel, this.MenuItemRenameModel, this.MenuItemRemoveModel, this.MenuItemRemoveAllModels, this.MenuItemSeparatorModelsModes, this.MenuItemAddMode, this.MenuItemRemoveMode, this.MenuItemRemoveAllMode, this.MenuItemApplyModel});
 			this.MenuItemActions.Text = "&Actions";
 			// 
 			// MenuItemAddManufacturer
@@ -419,10 +419,10 @@ namespace MonitorManager
 			this.MenuItemRemoveManufacturer.Index = 2;
 			this.MenuItemRemoveManufacturer.Text = "Remove manufacturer";
 			// 
-			// MenuItemRemoveALlManufacturers
+			// MenuItemRemoveAllManufacturers
 			// 
-			this.MenuItemRemoveALlManufacturers.Index = 3;
-			this.MenuItemRemoveALlManufacturers.Text = "Remove all manufacturers";
+			this.MenuItemRemoveAllManufacturers.Index = 3;
+			this.MenuItemRemoveAllManufacturers.Text = "Remove all manufacturers";
 			// 
 			// MenuItemSeparatorManufacturersModels
 			// 
@@ -503,7 +503,7 @@ namespace MonitorManager
 			// MenuItemShowConfirmationDlg
 			// 
 			this.MenuItemShowConfirmationDlg.Index = 4;
-			this.MenuItemShowConfirmationDlg.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {this.MenuItemConfirmRemoveManufacturer, this.MenuItemConfirmRemoveModel, this.MenuItemConfirmRemoveMode, this.MenuItemConfirmRemoveSingleAll, this.MenuItemConfirmRemoveAllManufacturers, this.MenuItemConfirmRemoveAllModels, this.MenuItemConfirmRemoveAllModes, this.MenuItemSeparatorConfirmAllAction, this.MenuItemConfirmApplyModel, this.MenuItemConfirmResetMonitor, this.MenuItemConfimModifySetup});
+			this.MenuItemShowConfirmationDlg.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {this.MenuItemConfirmRemoveManufacturer, this.MenuItemConfirmRemoveModel, this.MenuItemConfirmRemoveMode, this.MenuItemConfirmRemoveSingleAll, this.MenuItemConfirmRemoveAllManufacturers, this.MenuItemConfirmRemoveAllModels, this.MenuItemConfirmRemoveAllModes, this.MenuItemSeparatorConfirmAllAction, this.MenuItemConfirmApplyModel, this.MenuItemConfirmResetMonitor, this.MenuItemConfirmModifySetup});
 			this.MenuItemShowConfirmationDlg.Text = "&Confirmations";
 			// 
 			// MenuItemConfirmRemoveManufacturer
@@ -564,11 +564,11 @@ namespace MonitorManager
 			this.MenuItemConfirmResetMonitor.Text = "Reset monitor profiles";
 			this.MenuItemConfirmResetMonitor.Click += new System.EventHandler(this.MenuItemConfirmResetMonitor_Click);
 			// 
-			// MenuItemConfimModifySetup
+			// MenuItemConfirmModifySetup
 			// 
-			this.MenuItemConfimModifySetup.Index = 10;
-			this.MenuItemConfimModifySetup.Text = "Modify setup";
-			this.MenuItemConfimModifySetup.Click += new System.EventHandler(this.MenuItemConfimModifySetup_Click);
+			this.MenuItemConfirmModifySetup.Index = 10;
+			this.MenuItemConfirmModifySetup.Text = "Modify setup";
+			this.MenuItemConfirmModifySetup.Click += new System.EventHandler(this.MenuItemConfirmModifySetup_Click);
 			// 
 			// MenuItemHelp
 			// 

@@ -185,7 +185,7 @@ namespace MonitorManager
 		private System.Windows.Forms.MenuItem MenuItemAddMode;
 		private System.Windows.Forms.MenuItem MenuItemRemoveMode;
 		private System.Windows.Forms.MenuItem MenuItemRemoveAllMode;
-		private System.Windows.Forms.MenuItem MenuItemRemoveALlManufacturers;
+		private System.Windows.Forms.MenuItem MenuItemRemoveAllManufacturers;
 		private System.Windows.Forms.MenuItem MenuItemRemoveAllModels;
 		private System.Windows.Forms.MenuItem MenuItemSeparatorManufacturersModels;
 		private System.Windows.Forms.MenuItem MenuItemSeparatorModelsModes;
@@ -199,7 +199,7 @@ namespace MonitorManager
 		private ActionList.Actions.Action ActionExit;
 		private ActionList.Actions.Action ActionImport;
 		private System.Windows.Forms.ImageList ImageListToolbar;
-		private ActionList.Actions.Action ActionExportModeToXML;
+		private ActionList.Actions.Action ActionExportModelToXML;
 		private ActionList.Actions.Action ActionApplyMonitor;
 		private System.Windows.Forms.MenuItem MenuItemApplyModel;
 		private ActionList.Actions.ActionList ActionListActions;
@@ -261,7 +261,7 @@ namespace MonitorManager
 		private FormAppearanceSaver.FormAppearanceSaver FormAppearanceSaver;
 		private ActionList.Actions.Action ActionModifySetup;
 		private System.Windows.Forms.MenuItem MenuItemModifySetup;
-		private System.Windows.Forms.MenuItem MenuItemConfimModifySetup;
+		private System.Windows.Forms.MenuItem MenuItemConfirmModifySetup;
 		private System.ComponentModel.IContainer components;
 		#endregion
 
@@ -303,7 +303,7 @@ namespace MonitorManager
 
 			MenuItemConfirmApplyModel.Checked = (bool)mConfirmationSettingEditor.GetSetting("ApplyModel", true);
 			MenuItemConfirmResetMonitor.Checked = (bool)mConfirmationSettingEditor.GetSetting("ResetProfile", true);
-			MenuItemConfimModifySetup.Checked = (bool)mConfirmationSettingEditor.GetSetting("ModifySetup", true);
+			MenuItemConfirmModifySetup.Checked = (bool)mConfirmationSettingEditor.GetSetting("ModifySetup", true);
 
 			AddAllSubPanelToForm();
 
@@ -583,7 +583,7 @@ namespace MonitorManager
 					case PanelType.Model :
 						{
 							IModels models = mMonitorDB.GetModels(e.Node.Parent.Text);
-							if (mMonitorDB.GetModels(e.Node.Parent.Text).Contains(e.Label))
+							if (models.Contains(e.Label))
 							{
 								string message = StaticManagers.StringManager.GetString("ModelAlreadyExist.Message");
 								string caption = StaticManagers.StringManager.GetString("ModelAlreadyExist.Caption");
@@ -951,11 +951,11 @@ namespace MonitorManager
 
 		private void ActionAddMode_Execute(object sender, System.EventArgs e)
 		{
-			TreeNode modeNode = TreeViewMonitors.SelectedNode;
-			TreeNode modelNode = modeNode.Parent;
+			TreeNode modelNode = TreeViewMonitors.SelectedNode;
+			TreeNode manufacturerNode = modelNode.Parent;
 
-			IModels models = mMonitorDB.GetModels(modelNode.Text);
-			IModelInfo modelInfo = models.GetModelInfo(modeNode.Text);
+			IModels models = mMonitorDB.GetModels(manufacturerNode.Text);
+			IModelInfo modelInfo = models.GetModelInfo(modelNode.Text);
 			IModeArray modeArray = modelInfo.ModesArray;
 
 			FormAddMode frmAddMode = new FormAddMode(modeArray);
@@ -983,12 +983,12 @@ namespace MonitorManager
 				caption,
 				MessageBoxExButtons.YesNo) == DialogResultEx.Yes)	
 			{
-				TreeNode modeNode = TreeViewMonitors.SelectedNode;
-				TreeNode modelNode = modeNode.Parent;
+				TreeNode modelNode = TreeViewMonitors.SelectedNode;
+				TreeNode manufacturerNode = modelNode.Parent;
 
 				// Remove all the mode for this model
-				IModels models = mMonitorDB.GetModels(modelNode.Text);
-				IModelInfo modelInfo = models.GetModelInfo(modeNode.Text);
+				IModels models = mMonitorDB.GetModels(manufacturerNode.Text);
+				IModelInfo modelInfo = models.GetModelInfo(modelNode.Text);
 				modelInfo.ModesArray.Clear();
 
 				TreeViewMonitors.SelectedNode.Nodes.Clear();
@@ -1090,14 +1090,14 @@ namespace MonitorManager
 
 
 
-		private void ActionExportModeToXML_Execute(object sender, System.EventArgs e)
+		private void ActionExportModelToXML_Execute(object sender, System.EventArgs e)
 		{
-			TreeNode modeNode = TreeViewMonitors.SelectedNode;
-			TreeNode modelNode = modeNode.Parent;
+			TreeNode modelNode = TreeViewMonitors.SelectedNode;
+			TreeNode manufacturerNode = modelNode.Parent;
 
 			// Get the list information
-			IModels models = mMonitorDB.GetModels(modelNode.Text);
-			IModelInfo modelInfo = models.GetModelInfo(modeNode.Text);
+			IModels models = mMonitorDB.GetModels(manufacturerNode.Text);
+			IModelInfo modelInfo = models.GetModelInfo(modelNode.Text);
 			IModeArray modeArray = modelInfo.ModesArray;
 
 			SaveFileDialog dlg = new SaveFileDialog();
@@ -1121,12 +1121,12 @@ namespace MonitorManager
 
 		}
 
-		private void ActionExportModeToXML_Update(object sender, System.EventArgs e)
+		private void ActionExportModelToXML_Update(object sender, System.EventArgs e)
 		{
-			ActionExportModeToXML.Enabled =  ((PanelType) TreeViewMonitors.SelectedNode.Tag == PanelType.Model
+			ActionExportModelToXML.Enabled =  ((PanelType) TreeViewMonitors.SelectedNode.Tag == PanelType.Model
 				&& TreeViewMonitors.SelectedNode.Nodes.Count >0);
 			// Export is hidden entirely for packages without XML support.
-			ActionExportModeToXML.Visible = PackageVersionManager.ExportToXMLSupport;
+			ActionExportModelToXML.Visible = PackageVersionManager.ExportToXMLSupport;
 
 		}
 
@@ -1216,8 +1216,8 @@ namespace MonitorManager
 		void PopulateTreeViewWithDB()
 		{
 			// Reset treeview
-			string NameRoot = StaticManagers.StringManager.GetString("TreeView.RootName");
-			TreeNode root = new TreeNode(NameRoot);
+			string rootName = StaticManagers.StringManager.GetString("TreeView.RootName");
+			TreeNode root = new TreeNode(rootName);
 			root.Tag = PanelType.ManufacturersCategory;
 
 			TreeViewMonitors.Nodes.Clear();
@@ -1667,19 +1667,19 @@ namespace MonitorManager
 				mMonitorDB.AddManufacturer(manuName);
 				IModels sourceModels = newMonitorDB.GetModels(manuName);
 				IModels destModels = mMonitorDB.GetModels(manuName);
-				foreach (string modelname in sourceModels.GetModelsName())
+				foreach (string modelName in sourceModels.GetModelsName())
 				{
-					bool added = destModels.AddModel(modelname);
-					IModelInfo sourceInfo =  sourceModels.GetModelInfo(modelname);
+					bool added = destModels.AddModel(modelName);
+					IModelInfo sourceInfo =  sourceModels.GetModelInfo(modelName);
 					if (added)
 					{
-						destModels.GetModelInfo(modelname).Copy(sourceInfo);
+						destModels.GetModelInfo(modelName).Copy(sourceInfo);
 						continue;
 					}
 					foreach (IMode mode in sourceInfo.ModesArray.Modes)
 					{
-						IMode destmode = destModels.GetModelInfo(modelname).ModesArray.CreateNewMode();
-						destmode.Copy(mode);
+						IMode destMode = destModels.GetModelInfo(modelName).ModesArray.CreateNewMode();
+						destMode.Copy(mode);
 					}
 				}
 			}
@@ -1906,15 +1906,15 @@ namespace MonitorManager
 				// The chm file is opened only when its extension has a registered shell open
 				// command. Any failure along the way, such as a missing association key, is
 				// ignored silently.
-				Microsoft.Win32.RegistryKey fileExtensionTypoKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(extension);
-				string filetypeTypoKey = (string)fileExtensionTypoKey.GetValue(null);
-				fileExtensionTypoKey.Close();
-				Microsoft.Win32.RegistryKey checkchmIsRegistered = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(filetypeTypoKey + "\\shell\\open\\command");
-				if (checkchmIsRegistered == null)
+				Microsoft.Win32.RegistryKey fileExtensionKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(extension);
+				string fileType = (string)fileExtensionKey.GetValue(null);
+				fileExtensionKey.Close();
+				Microsoft.Win32.RegistryKey openCommandKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(fileType + "\\shell\\open\\command");
+				if (openCommandKey == null)
 				{
 					return;
 				}
-				checkchmIsRegistered.Close();
+				openCommandKey.Close();
 
 				Process.Start(chmFile);
 			}
@@ -1939,10 +1939,10 @@ namespace MonitorManager
 			ActionModifySetup.Visible = PackageVersionManager.ModifySetupSupport;
 		}
 
-		private void MenuItemConfimModifySetup_Click(object sender, System.EventArgs e)
+		private void MenuItemConfirmModifySetup_Click(object sender, System.EventArgs e)
 		{
-			MenuItemConfimModifySetup.Checked = !MenuItemConfimModifySetup.Checked;
-			mConfirmationSettingEditor.SetSetting("ModifySetup", MenuItemConfimModifySetup.Checked);		
+			MenuItemConfirmModifySetup.Checked = !MenuItemConfirmModifySetup.Checked;
+			mConfirmationSettingEditor.SetSetting("ModifySetup", MenuItemConfirmModifySetup.Checked);		
 		}
 
 	}
