@@ -29,7 +29,7 @@ namespace MonitorManager {
 		Interlaced			=1,
 		Overscan			=2,
 		PositiveHSyncPol	=4,
-		PositveVSyncPol		=8,
+		PositiveVSyncPol	=8,
 		PALBGH				=0,
 		NTSCM				=16,
 		LineDoubling		=256,

@@ -132,7 +132,7 @@ namespace MonitorManager
         /// ProfileControl is 0 when internal modes are used and 1 otherwise, and every other field
         /// stays zero.
         /// </summary>
-        public static unsafe void DisableAllMode(string outputName, string adapterName, bool useInternalmodes)
+        public static unsafe void DisableAllMode(string outputName, string adapterName, bool useInternalModes)
 		{
 			
 			// Write registry access
@@ -159,13 +159,13 @@ namespace MonitorManager
 			{
 				// Create Datas
 				RegCustomVidParm* data = (RegCustomVidParm*)newPtr;
-				if (useInternalmodes)
+				if (useInternalModes)
 				{
 					data->ProfileControl = 0;					
 				}
 				else
 				{
-					data->ProfileControl = 1;
+					data->ProfileControl = (int)ProfileControl.RemoveMode;
 				}
 			}
 
@@ -222,12 +222,12 @@ namespace MonitorManager
 				{
 					// Create Datas
 					RegCustomVidParm* data = (RegCustomVidParm*)newPtr;
-					// HideMode wins over UseInternalParams, and only the last branch, 6, fills the
-					// timing from the first parameter set. Convert.ToInt16 throws if a value is
+					// HideMode wins over UseInternalParams, and only the last branch fills the timing
+					// from the first parameter set. Convert.ToInt16 throws if a value is
 					// above 32767.
 					if (mode.HideMode)
 					{
-						data->ProfileControl = 1;
+						data->ProfileControl = (int)ProfileControl.RemoveMode;
 					}
 					else if (mode.UseInternalParams)
 					{
@@ -235,11 +235,11 @@ namespace MonitorManager
 					}
 					else
 					{
-						data->ProfileControl = 6;
+						data->ProfileControl = (int)(ProfileControl.UseCustomSource | ProfileControl.GraphicParmsValid);
 						IVideoParameters videoParam = mode.VideoParameters.VideoParameters[0];
 						data->VerticalRefreshRate = Convert.ToInt16(videoParam.VerticalRefreshRate);
 						data->HorizontalRefreshRate = Convert.ToInt16(videoParam.HorizontalRefreshRate);
-						data->PixelClock = Convert.ToInt32(videoParam.PixelClock);
+						data->PixelClock = videoParam.PixelClock;
 						data->HorizontalFrontPorch = Convert.ToInt16(videoParam.HorizontalFrontPorch);
 						data->HorizontalSync = Convert.ToInt16(videoParam.HorizontalSync);
 						data->HorizontalBackPorch = Convert.ToInt16(videoParam.HorizontalBackPorch);
@@ -247,14 +247,12 @@ namespace MonitorManager
 						data->VerticalSync = Convert.ToInt16(videoParam.VerticalSync);
 						data->VerticalBackPorch = Convert.ToInt16(videoParam.VerticalBackPorch);
 						data->SignalMode = 0;
-						// SignalMode bits: 1 interlaced, 4 horizontal polarity, 8 vertical
-						// polarity.
 						if (videoParam.Interlaced)
-							data->SignalMode = data->SignalMode | 1;
+							data->SignalMode = data->SignalMode | (int)SignalMode.Interlaced;
 						if (videoParam.HorizontalPolarity)
-							data->SignalMode = data->SignalMode | 4; 
+							data->SignalMode = data->SignalMode | (int)SignalMode.PositiveHSyncPol;
 						if (videoParam.VerticalPolarity)
-							data->SignalMode = data->SignalMode | 8; 
+							data->SignalMode = data->SignalMode | (int)SignalMode.PositiveVSyncPol;
 					}
 				}
 

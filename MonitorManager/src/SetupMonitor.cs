@@ -100,8 +100,8 @@ namespace MonitorManager
 						}
 						if (form.UseProfileForMonitorSurround)
 						{
-							IModels models3 = monitorDB.GetModels(form.MonitorSurround.Manufacturer);
-							modelInfoSurround = models3.GetModelInfo(form.MonitorSurround.Model);
+							IModels modelsSurround = monitorDB.GetModels(form.MonitorSurround.Manufacturer);
+							modelInfoSurround = modelsSurround.GetModelInfo(form.MonitorSurround.Model);
 							AddModesFromMonitor(ref modes,modelInfoSurround);
 						}
 						// Backup Setup files
@@ -212,9 +212,9 @@ namespace MonitorManager
 
 			DirectoryInfo infPath = new DirectoryInfo(setupFolder);
 			// Inf setup file exist?
-			FileInfo[] infFolders = infPath.GetFiles("*.inf");
+			FileInfo[] infFiles = infPath.GetFiles("*.inf");
 			// test all inf files
-			foreach (FileInfo infFile in infFolders)
+			foreach (FileInfo infFile in infFiles)
 			{
 				StreamReader sr = new StreamReader(infFile.FullName, Encoding.ASCII, true);
 				string content = sr.ReadToEnd();
@@ -383,7 +383,7 @@ namespace MonitorManager
 							RegCustomVidParm* data = (RegCustomVidParm*)newPtr;
 							if (mode.HideMode)
 							{
-								data->ProfileControl = 1;
+								data->ProfileControl = (int)ProfileControl.RemoveMode;
 							}
 							else if (mode.UseInternalParams)
 							{
@@ -391,11 +391,11 @@ namespace MonitorManager
 							}
 							else
 							{
-								data->ProfileControl = 6;
+								data->ProfileControl = (int)(ProfileControl.UseCustomSource | ProfileControl.GraphicParmsValid);
 								IVideoParameters videoParam = mode.VideoParameters.VideoParameters[0];
 								data->VerticalRefreshRate = Convert.ToInt16(videoParam.VerticalRefreshRate);
 								data->HorizontalRefreshRate = Convert.ToInt16(videoParam.HorizontalRefreshRate);
-								data->PixelClock = Convert.ToInt32(videoParam.PixelClock);
+								data->PixelClock = videoParam.PixelClock;
 								data->HorizontalFrontPorch = Convert.ToInt16(videoParam.HorizontalFrontPorch);
 								data->HorizontalSync = Convert.ToInt16(videoParam.HorizontalSync);
 								data->HorizontalBackPorch = Convert.ToInt16(videoParam.HorizontalBackPorch);
@@ -404,11 +404,11 @@ namespace MonitorManager
 								data->VerticalBackPorch = Convert.ToInt16(videoParam.VerticalBackPorch);
 								data->SignalMode = 0;
 								if (videoParam.Interlaced)
-									data->SignalMode = data->SignalMode | 1;
+									data->SignalMode = data->SignalMode | (int)SignalMode.Interlaced;
 								if (videoParam.HorizontalPolarity)
-									data->SignalMode = data->SignalMode | 4; 
+									data->SignalMode = data->SignalMode | (int)SignalMode.PositiveHSyncPol;
 								if (videoParam.VerticalPolarity)
-									data->SignalMode = data->SignalMode | 8; 
+									data->SignalMode = data->SignalMode | (int)SignalMode.PositiveVSyncPol;
 							}
 						}
 			
@@ -422,7 +422,7 @@ namespace MonitorManager
 					}
 					else if (modelInfo.HideUnspecifiedModes)
 					{
-						profileByteString = Convert.ToString((byte)1);
+						profileByteString = Convert.ToString((int)ProfileControl.RemoveMode);
 					}
 					else
 					{
@@ -446,8 +446,8 @@ namespace MonitorManager
 		private static void ApplyModeToINI(string setupFolder, Mode mode)
 		{
 			// The mode is always written as 32-bit at 96, whatever depth the chosen mode has.
-			string modestring = String.Format("{0:####},{1:####},32,96",mode.Width,mode.Height);
-			Win32Kernel.WritePrivateProfileString(@"SETUP", @"DISPLAYMODE", modestring, setupFolder + @"\Setup.ini");
+			string modeString = String.Format("{0:####},{1:####},32,96",mode.Width,mode.Height);
+			Win32Kernel.WritePrivateProfileString(@"SETUP", @"DISPLAYMODE", modeString, setupFolder + @"\Setup.ini");
 		}
 
 		private static void AddModesFromMonitor(ref ArrayList modesList, IModelInfo info)
