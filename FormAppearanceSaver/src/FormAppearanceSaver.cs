@@ -111,8 +111,8 @@ namespace FormAppearanceSaver
                     if ((Array.IndexOf(valueNames, StateRegName) != -1) 
                         && (Array.IndexOf(valueNames, BoundsRegName) != -1))
                     {
-                        byte[] bounds_buffer = (byte[])rKey.GetValue(BoundsRegName);
-                        if (bounds_buffer != null && bounds_buffer.Length == BoundsBufferLength)
+                        byte[] boundsBuffer = (byte[])rKey.GetValue(BoundsRegName);
+                        if (boundsBuffer != null && boundsBuffer.Length == BoundsBufferLength)
                         {
                             isKeyExists = true;
 
@@ -120,7 +120,7 @@ namespace FormAppearanceSaver
                             // and converts to the enum.
                             state = (FormWindowState)rKey.GetValue(StateRegName);
 
-                            MemoryStream ms = new MemoryStream(bounds_buffer);
+                            MemoryStream ms = new MemoryStream(boundsBuffer);
                             BinaryReader reader = new BinaryReader(ms);
                             // Reads in the same order ClosingHandler writes: X, Y, Width, Height.
                             bounds = new Rectangle(reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32());

@@ -77,7 +77,6 @@ namespace Matrox.Controls
 
       private Button[] mButtonArray;
       private object[][] mButtonUsage;
-      private String[] mResultName;
 
       #endregion
 
@@ -531,7 +530,7 @@ namespace Matrox.Controls
          {
             // Places the detail box one margin below the button row. Button1's height stands for
             // the height of the whole row.
-            TextBoxDetail.Location = new Point(8, verticalPosition + Button1.Height + mMargin);
+            TextBoxDetail.Location = new Point(mMargin, verticalPosition + Button1.Height + mMargin);
             TextBoxDetail.Size = mThirdRowSize;
 
             if(mShowDetails)
@@ -587,10 +586,10 @@ namespace Matrox.Controls
          }
       }
 
-      /// <summary-quote>
+      /// <summary>
       /// Load the Icon referenced in ICONINFO.
-      /// </summary-quote>
-      /// <param-quote name="icon"><see cref="Icon" /> from which to load the ICONINFO.</param-quote>
+      /// </summary>
+      /// <param name="icon"><see cref="Icon" /> from which to load the ICONINFO.</param>
       /// <returns>Loaded bitmap.</returns>
       private System.Drawing.Bitmap LoadIcon( System.Drawing.Icon icon )
       {
@@ -628,7 +627,7 @@ namespace Matrox.Controls
             case 0x11: // WM_QUERYENDSESSION
                // Answering nonzero without calling the base lets the session end while this dialog
                // is open.
-               m.Result = new System.IntPtr(1); // allow to close when windows is shutting doen.
+               m.Result = new System.IntPtr(1); // allow to close when windows is shutting down.
                 return;
          }
 

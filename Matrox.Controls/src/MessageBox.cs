@@ -16,9 +16,9 @@ namespace Matrox.Controls
         {
             // The convenience overloads fill in the same defaults: no owner, "" for details and
             // caption where absent, the OK button set, no icon, Button1 as default, and
-            // (MessageBoxOptions)0. Overloads without bounds route through the options overload at
-            // 224 so that they pick up the empty rectangle. Overloads with bounds go straight to
-            // the full overload at 229.
+            // (MessageBoxOptions)0. Overloads without bounds route through the options overload
+            // without bounds so that they pick up the empty rectangle. Overloads with bounds go
+            // straight to the full overload.
             return Show(null, text, "", "", MessageBoxExButtons.OK, MessageBoxIcon.None, MessageBoxExDefaultButton.Button1, (MessageBoxOptions)0);
         }
 
@@ -248,7 +248,7 @@ namespace Matrox.Controls
             // An all-zero Rectangle is the "no bounds given" value passed by every overload
             // without a bounds parameter. Any code that treats a bounds value as a requested
             // position has to keep recognising this empty rectangle.
-            return Show(owner, text, details, caption, new Rectangle(0, 0, 0, 0), buttons, icon, defaultButton, options);
+            return Show(owner, text, details, caption, Rectangle.Empty, buttons, icon, defaultButton, options);
         }
 
         /// <summary>

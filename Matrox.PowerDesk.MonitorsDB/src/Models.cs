@@ -69,13 +69,13 @@ namespace Matrox.PowerDesk.MonitorsDB
 		{
 			// Stops at the first name already present, so earlier models stay added and later ones
 			// are skipped.
-			foreach( string ModelName in models.GetModelsName() )
+			foreach( string modelName in models.GetModelsName() )
 			{
-				if (mModels.Contains(ModelName))
+				if (mModels.Contains(modelName))
 					return false;
-				AddModel(ModelName);
-				IModelInfo modelInfo = GetModelInfo(ModelName);
-				if (!modelInfo.Copy(models.GetModelInfo(ModelName))) return false;
+				AddModel(modelName);
+				IModelInfo modelInfo = GetModelInfo(modelName);
+				if (!modelInfo.Copy(models.GetModelInfo(modelName))) return false;
 			}
 			return true;
 		}

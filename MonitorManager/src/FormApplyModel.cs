@@ -145,8 +145,8 @@ namespace MonitorManager
 		}
 		#endregion
 
-		#region Private memebers
-		private DisplayMonitorID mDisplayMonitorID = (DisplayMonitorID)0;
+		#region Private members
+		private DisplayMonitorID mDisplayMonitorID = 0;
 		private System.ComponentModel.Container components = null;
 		private System.Windows.Forms.CheckBox CheckBoxMonitor1;
 		private System.Windows.Forms.CheckBox CheckBoxMonitor2;

@@ -1510,12 +1510,11 @@ namespace MonitorManager
 
 			return iMode;
 		}
-		IModelInfo AddModelToManufacturer(string manufacturersName, string modelName)
+		IModelInfo AddModelToManufacturer(string manufacturerName, string modelName)
 		{
-			IModels models = mMonitorDB.GetModels(manufacturersName);
+			IModels models = mMonitorDB.GetModels(manufacturerName);
 			models.AddModel(modelName);
-			IModelInfo modelInfo = mMonitorDB.GetModels(manufacturersName).GetModelInfo(modelName);
-			return modelInfo;
+			return models.GetModelInfo(modelName);
 		}
 
 		IMode GetModeFromTreeNode(TreeNode modeNode)
