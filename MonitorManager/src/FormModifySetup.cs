@@ -317,9 +317,9 @@ namespace MonitorManager
 			string manufacturer = ((ManufacturerAndModel)ComboBoxMonitor1.SelectedItem).Manufacturer;
 			string model = ((ManufacturerAndModel)ComboBoxMonitor1.SelectedItem).Model;
 			IModelInfo modelInfo = mMonitorDB.GetModels( manufacturer).GetModelInfo( model);
-			foreach( IMode thismode in modelInfo.ModesArray.Modes)
+			foreach( IMode mode in modelInfo.ModesArray.Modes)
 			{
-				mModeList.Add( new Mode( thismode.Size.Width, thismode.Size.Height));
+				mModeList.Add( new Mode( mode.Size.Width, mode.Size.Height));
 			}
 			mModeList.Sort();
 			ComboBoxDefaultMode.DataSource = mModeList;
